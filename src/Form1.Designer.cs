@@ -73,7 +73,10 @@ namespace OptikDe
             this.button8.Name = "button8";
             this.button8.Size = new Size(180, 32);
             this.button8.TabIndex = 3;
+            this.button8.Text = "İstatistikleri Kaydet";
+            this.button8.UseVisualStyleBackColor = true;
             this.button8.Visible = false;
+            this.button8.Click += new System.EventHandler(this.button8_Click);
             // 
             // Form1
             // 

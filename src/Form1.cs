@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 
 namespace OptikDe
@@ -90,6 +92,31 @@ namespace OptikDe
 
             foreach (Ogrenci ogr in optik)
                 ogr.ort = new[] { optik.Average(x => x.puan), optik.Average(x => x.dogru), optik.Average(x => x.yanlis) };
+        }
+
+        private void button8_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog sfd = new SaveFileDialog { Filter = "CSV (*.csv)|*.csv", DefaultExt = "csv" })
+            {
+                if (sfd.ShowDialog(this) == DialogResult.OK) IstatistikleriKaydet(sfd.FileName);
+            }
+        }
+
+        // Writes the question analysis, an empty line, then the summary: each table as a header line
+        // and a line per row, fields separated by ';'.
+        public void IstatistikleriKaydet(string dosyaAdi)
+        {
+            List<string> satirlar = TabloSatirlari(KayitliSoruAnalizi);
+            satirlar.Add("");
+            satirlar.AddRange(TabloSatirlari(KayitliGenelOzet));
+            File.WriteAllLines(dosyaAdi, satirlar, Encoding.UTF8);
+        }
+
+        private static List<string> TabloSatirlari(DataTable dt)
+        {
+            List<string> satirlar = new List<string> { string.Join(";", dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName)) };
+            satirlar.AddRange(dt.Rows.Cast<DataRow>().Select(r => string.Join(";", r.ItemArray)));
+            return satirlar;
         }
     }
 }

@@ -1,23 +1,29 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using OptikDe;
 using Xunit;
 
 public class Form1Tests
 {
+    static Form1 IstatistikAcilmis()
+    {
+        Form1 ana = IstatistikTests.AnaForm();
+        foreach (var grup in IstatistikTests.Anahtar())
+            foreach (Form1.Soru soru in grup.Value)
+                ana.dgvCevapAnahtari.Rows.Add(grup.Key, soru.SoruNo, soru.Cevap, soru.Puan);
+        ana.dgvOgrenciler.Rows.Add("A", "CXB");
+        ana.dgvOgrenciler.Rows.Add("A", "D A");
+        ana.dgvOgrenciler.Rows.Add("B", "DE");
+        ana.btnIstatistik.PerformClick();
+        return ana;
+    }
+
     [Fact]
     public void IstatistikDugmesiPuanlarVePencereyiAcar()
     {
-        using (Form1 ana = IstatistikTests.AnaForm())
+        using (Form1 ana = IstatistikAcilmis())
         {
-            foreach (var grup in IstatistikTests.Anahtar())
-                foreach (Form1.Soru soru in grup.Value)
-                    ana.dgvCevapAnahtari.Rows.Add(grup.Key, soru.SoruNo, soru.Cevap, soru.Puan);
-            ana.dgvOgrenciler.Rows.Add("A", "CXB");
-            ana.dgvOgrenciler.Rows.Add("A", "D A");
-            ana.dgvOgrenciler.Rows.Add("B", "DE");
-
-            ana.btnIstatistik.PerformClick();
 
             Assert.IsType<frmIstatistik>(Assert.Single(ana.OwnedForms));
             Assert.Equal(IstatistikTests.SoruAnalizi, IstatistikTests.Satirlar(ana.KayitliSoruAnalizi));
@@ -48,5 +54,21 @@ public class Form1Tests
 
         Assert.Equal(new[] { (10.0, 1.0, 0.0), (20.0, 1.0, 0.0), (0.0, 0.0, 2.0) }, optik.Select(o => (o.puan, o.dogru, o.yanlis)));
         Assert.Equal(new[] { 10, 2 / 3.0, 2 / 3.0 }, optik[2].ort);
+    }
+
+    [Fact]
+    public void IstatistiklerDosyayaYazilir()
+    {
+        string dosya = Path.GetTempFileName();
+        using (Form1 ana = IstatistikAcilmis())
+            ana.IstatistikleriKaydet(dosya);
+
+        var beklenen = new List<string> { "Soru No;A Puan Ort.;A Doğru Oranı;B Puan Ort.;B Doğru Oranı" };
+        beklenen.AddRange(IstatistikTests.SoruAnalizi.Select(r => string.Join(";", r)));
+        beklenen.Add("");
+        beklenen.Add("..;Ortalama;Standart Sapma");
+        beklenen.AddRange(IstatistikTests.GenelOzet.Select(r => string.Join(";", r)));
+        Assert.Equal(beklenen, File.ReadAllLines(dosya));
+        File.Delete(dosya);
     }
 }
