@@ -24,7 +24,6 @@ public class Form1Tests
     {
         using (Form1 ana = IstatistikAcilmis())
         {
-
             Assert.IsType<frmIstatistik>(Assert.Single(ana.OwnedForms));
             Assert.Equal(IstatistikTests.SoruAnalizi, IstatistikTests.Satirlar(ana.KayitliSoruAnalizi));
             Assert.Equal(IstatistikTests.GenelOzet, IstatistikTests.Satirlar(ana.KayitliGenelOzet));
@@ -63,7 +62,7 @@ public class Form1Tests
         using (Form1 ana = IstatistikAcilmis())
             ana.IstatistikleriKaydet(dosya);
 
-        var beklenen = new List<string> { "Soru No;A Puan Ort.;A Doğru Oranı;B Puan Ort.;B Doğru Oranı" };
+        var beklenen = new List<string> { string.Join(";", IstatistikTests.SoruAnaliziBasliklari) };
         beklenen.AddRange(IstatistikTests.SoruAnalizi.Select(r => string.Join(";", r)));
         beklenen.Add("");
         beklenen.Add("..;Ortalama;Standart Sapma");

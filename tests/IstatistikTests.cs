@@ -19,6 +19,8 @@ public class IstatistikTests
 
     static Form1.Soru Soru(int no, string cevap, double puan) => new Form1.Soru { SoruNo = no, Cevap = cevap, Puan = puan };
 
+    public static readonly string[] SoruAnaliziBasliklari = { "Soru No", "A Puan Ort.", "A Doğru Oranı", "B Puan Ort.", "B Doğru Oranı" };
+
     public static readonly string[][] SoruAnalizi =
     {
         new[] { "1. Soru", "10.00", "%50.0", "30.00", "%100.0" },
@@ -62,8 +64,7 @@ public class IstatistikTests
         {
             new frmIstatistik(optik, 3, Anahtar()).Show(ana);
 
-            Assert.Equal(new[] { "Soru No", "A Puan Ort.", "A Doğru Oranı", "B Puan Ort.", "B Doğru Oranı" },
-                ana.KayitliSoruAnalizi.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(SoruAnaliziBasliklari, ana.KayitliSoruAnalizi.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal(SoruAnalizi, Satirlar(ana.KayitliSoruAnalizi));
             Assert.Equal(GenelOzet, Satirlar(ana.KayitliGenelOzet));
             Assert.True(ana.button8.Visible);
