@@ -155,13 +155,13 @@ namespace OptikDe
                 double ortPuan = _optik[0].ort[0];
                 double ortDogru = _optik[0].ort[1];
                 double ortYanlis = _optik[0].ort[2];
-                double s1 = StandartSapmaHesapla(_optik.Select(x => x.puan).ToList());
-                double s2 = StandartSapmaHesapla(_optik.Select(x => x.dogru).ToList());
-                double s3 = StandartSapmaHesapla(_optik.Select(x => x.yanlis).ToList());
+                double sapmaPuan = StandartSapmaHesapla(_optik.Select(x => x.puan).ToList());
+                double sapmaDogru = StandartSapmaHesapla(_optik.Select(x => x.dogru).ToList());
+                double sapmaYanlis = StandartSapmaHesapla(_optik.Select(x => x.yanlis).ToList());
 
-                dgvGenelOzet.Rows.Add(new object[] { "Sınav Puan Ort.", ortPuan.ToString("N2"), s1.ToString("N2") });
-                dgvGenelOzet.Rows.Add(new object[] { "Doğru Ort.", ortDogru.ToString("N1"), s2.ToString("N2") });
-                dgvGenelOzet.Rows.Add(new object[] { "Yanlış Ort.", ortYanlis.ToString("N1"), s3.ToString("N2") });
+                dgvGenelOzet.Rows.Add(new object[] { "Sınav Puan Ort.", ortPuan.ToString("N2"), sapmaPuan.ToString("N2") });
+                dgvGenelOzet.Rows.Add(new object[] { "Doğru Ort.", ortDogru.ToString("N1"), sapmaDogru.ToString("N2") });
+                dgvGenelOzet.Rows.Add(new object[] { "Yanlış Ort.", ortYanlis.ToString("N1"), sapmaYanlis.ToString("N2") });
             }
 
             int pHeaderIdx = dgvGenelOzet.Rows.Add(new object[] { "-- Başarı Dağılımı --", "Sayı", "Oran" });
