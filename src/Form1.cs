@@ -90,8 +90,9 @@ namespace OptikDe
                 }
             }
 
+            double[] ort = optik.Count == 0 ? null : new[] { optik.Average(x => x.puan), optik.Average(x => x.dogru), optik.Average(x => x.yanlis) };
             foreach (Ogrenci ogr in optik)
-                ogr.ort = new[] { optik.Average(x => x.puan), optik.Average(x => x.dogru), optik.Average(x => x.yanlis) };
+                ogr.ort = ort;
         }
 
         private void button8_Click(object sender, EventArgs e)
